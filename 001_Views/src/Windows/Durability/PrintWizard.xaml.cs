@@ -3,10 +3,9 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
+using Common.Language;
 using Views.Utils;
 using Views.Printing;
-using ViewModels.ViewModels.Durability.Anchor.Data;
-using ViewModels.ViewModels.Durability.EPD;
 using ViewModels.ViewModels.Durability.Results.Data;
 using ViewModels.ViewModels.Durability.Shared.Print;
 
@@ -48,6 +47,12 @@ namespace Views.Windows.Durability
             if (anchorWallHandlerViewModel != null)
             {
                 PrintWall(flowToPrint, anchorWallHandlerViewModel, ref firstPage);
+            }
+
+            var printDialog = new PrintDialog();
+            if (printDialog.ShowDialog() == true)
+            {
+                printDialog.PrintDocument(((IDocumentPaginatorSource)flowToPrint.FlowDoc).DocumentPaginator, LanguageProvider.Get("PrintWizard"));
             }
         }
 

@@ -6,7 +6,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
-using Views.Drawing.Begin;
 using Views.Drawing.Prosheet;
 using Views.Utils;
 using ViewModels.Messages.Prosheet;
@@ -126,6 +125,13 @@ namespace Views.UserControls.Prosheet.Shared
             _mouseX = double.NaN;
             OnPropertyChanged("StrMouseY");
             OnPropertyChanged("StrMouseX");
+        }
+
+        private void DrawingCutCanvas_MouseMove(object sender, MouseEventArgs e)
+        {
+            var position = e.GetPosition(DrawingCutCanvas);
+            MouseX = position.X;
+            MouseY = position.Y;
         }
 
         private double _mouseY;

@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using ViewModels.Messages.Prosheet;
 using ViewModels.Scenario.Prosheet.Shared;
 using ViewModels.Scenario.Rsheet.Shared;
-using Views.Drawing.Begin;
 using Views.Utils;
 using static Views.Drawing.Prosheet.DrawingService;
 using Views.Drawing.Prosheet;
