@@ -29,11 +29,15 @@ namespace Tests.Common
             Assert.Equal("fr-FR", CultureInfo.CurrentUICulture.Name);
             Assert.Equal(culture, CultureInfo.CurrentCulture);
             Assert.Equal("fr-FR", ConfigurationManager.AppSettings[ConfigConstants.Language]);
+            Assert.Equal("Accept liability", LanguageProvider.Get("AcceptLiability"));
+
+            LanguageProvider.ChangeLanguage("en-GB");
+            Assert.Equal("en-GB", ConfigurationManager.AppSettings[ConfigConstants.Language]);
 
             LanguageProvider.ChangeLanguage("not a culture");
             Assert.Equal(Constants.DefaultLanguageValue, LanguageProvider.GetCurrentLanguage());
             Assert.Equal("en", LanguageProvider.GetCurrentLanguageISO());
-            Assert.Equal("fr-FR", ConfigurationManager.AppSettings[ConfigConstants.Language]);
+            Assert.Equal("en-GB", ConfigurationManager.AppSettings[ConfigConstants.Language]);
         }
     }
 }
