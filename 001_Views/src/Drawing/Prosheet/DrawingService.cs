@@ -64,9 +64,11 @@ namespace Views.Drawing.Prosheet
                 levels.AddRange(soil.SoilLayers.Select(x => x.ZTop));
             }
             var computedLevels = levels.Where(x => !double.IsNaN(x)).ToList();
-            double spare = Math.Max((computedLevels.Max() - computedLevels.Min()) / 10, 1);
-            ZMax = computedLevels.Max() + spare;
-            ZMin = computedLevels.Min() - spare;
+            double highest = computedLevels.Max();
+            double lowest = computedLevels.Min();
+            double spare = Math.Max((highest - lowest) / 10, 1);
+            ZMax = highest + spare;
+            ZMin = lowest - spare;
             XMin = -SideWidth;
             XMax = scenario.DistanceBetweenWalls + SideWidth;
         }
