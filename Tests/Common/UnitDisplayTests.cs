@@ -40,6 +40,7 @@ namespace Tests.Common
         {
             Assert.Equal("1.00", 1.0.FromMegaNewtonPerm2OrKipsPerFt2(UnitSystem.Metric));
             Assert.Equal("20.89", 1.0.FromMegaNewtonPerm2OrKipsPerFt2(UnitSystem.Imperial));
+            Assert.Equal("6.37", 1.0.FromMegaNewtonM2PermeterOrKipsFt2PerFt(UnitSystem.Imperial));
             Assert.Equal("", double.NaN.FromKiloNewtonM3OrLbfFt3(UnitSystem.Imperial));
             Assert.Equal("1,234", Duration.FromSeconds(1234.4).FromSeconds());
             Assert.Equal("", int.MaxValue.FromInt());

@@ -71,8 +71,9 @@ namespace Common.Extensions
             {
                 return d.ToString(format);
             }
-            // Only the imperial result is scaled; metric values pass through unchanged.
-            return (d * 737.5621402).ToString(format);
+            // Only the imperial result is scaled; metric values pass through unchanged. MN/m² per
+            // metre is MN/m³, so 1 shows as about 6.366 kips/ft² per foot.
+            return (d * 6.36588).ToString(format);
         }
 
         /// <summary>

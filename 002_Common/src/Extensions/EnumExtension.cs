@@ -30,10 +30,10 @@ namespace Common.Extensions
         public static string GetDescription(this Enum value)
         {
             // A value that is not a declared member, such as a flags combination, has no field, so
-            // fi is null and the next line throws.
+            // fi is null and the value's own text is returned.
             var fi = value.GetType().GetField(value.ToString());
 
-            var attributes = (DescriptionAttribute[])fi.GetCustomAttributes(typeof(DescriptionAttribute), false);
+            var attributes = (DescriptionAttribute[])fi?.GetCustomAttributes(typeof(DescriptionAttribute), false);
 
             if (attributes != null && attributes.Length > 0)
                 return attributes[0].Description;
