@@ -77,6 +77,11 @@ namespace Views.Utils
         /// its presentation source, and each wait is released by exactly one Set.
         /// </summary>
         private static AutoResetEvent s_event = new AutoResetEvent(false);
+        /// <summary>
+        /// The dispatcher of the splash thread that was started last, handed over with s_event.
+        /// OpenDialog keeps it in the splash's Tag, so the splash thread ends once it is not shown.
+        /// </summary>
+        private static Dispatcher s_splashDispatcher;
 
         private DialogHandler()
         {
@@ -250,10 +255,12 @@ namespace Views.Utils
                 // The splash animation runs on its own thread, so it keeps moving while the UI
                 // thread builds the dialog. It is sized to the window's minimum size.
                 window.Splashscreen.Child = CreateProgressBar(window.MinWidth, window.MinHeight);
+                window.Splashscreen.Tag = s_splashDispatcher;
                 window.ContentPresenter.Visibility = Visibility.Collapsed;
                 window.Splashscreen.Visibility = Visibility.Visible;
 
-                // After the first render, the handler hides the splash and shows the content.
+                // After the first render, the handler hides the splash, shows the content and ends
+                // the splash thread.
                 window.ContentRendered += Win_ContentRendered;
             }
             else
@@ -282,6 +289,9 @@ namespace Views.Utils
             // The cast assumes this handler is attached only to a DialogWindow.
             win.ContentPresenter.Visibility = Visibility.Visible;
             win.Splashscreen.Visibility = Visibility.Collapsed;
+
+            // The splash is not shown again, so its dispatcher is shut down and its thread ends.
+            ((Dispatcher)win.Splashscreen.Tag).InvokeShutdown();
         }
 
         void Win_Closing(object sender, System.ComponentModel.CancelEventArgs e)
@@ -294,11 +304,13 @@ namespace Views.Utils
             if (!(win is IHandleWindow))
                 return;
 
-            ((IHandleWindow)win).IsOpened = false;
-
             // Cancelling keeps the window open while the view model reports it cannot be closed.
             if (!((IHandleWindow)win).CanBeClosed)
                 e.Cancel = true;
+
+            // A window whose close is cancelled, here or by the CloseAction, stays opened.
+            if (!e.Cancel)
+                ((IHandleWindow)win).IsOpened = false;
         }
 
         /// <summary>
@@ -340,6 +352,7 @@ namespace Views.Utils
         {
             // Create and install a new presentation source
             VisualTargetPresentationSource source = new VisualTargetPresentationSource((HostVisual)arg);
+            s_splashDispatcher = Dispatcher.CurrentDispatcher;
 
             // Tell the main thread
             s_event.Set();
