@@ -15,8 +15,7 @@ namespace Common
                 {
                     // Indented output spans several lines, so records are separated only by the
                     // trailing newline.
-                    string objString = JsonConvert.SerializeObject(@object, Formatting.Indented);
-                    sw.WriteLine(objString);
+                    sw.WriteLine(JsonConvert.SerializeObject(@object, Formatting.Indented));
                 }
             }
         }

@@ -120,7 +120,7 @@ namespace Common.Extensions
         public static double Round(double value, int precision)
         {
             int modifier = (int)Math.Pow(10.0, precision);
-            return (double)Math.Round(value * modifier) / modifier;
+            return Math.Round(value * modifier) / modifier;
         }
 
         /// <summary>
