@@ -5,6 +5,7 @@ using System.Windows.Threading;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Data;
 using System.Windows.Media.Animation;
 using CommonServiceLocator;
 using GalaSoft.MvvmLight.Messaging;
@@ -180,11 +181,11 @@ namespace Views.Utils
             // written only on success, so otherwise it keeps its previous value.
             if (dlgResult == true)
             {
-                ((IHandleValidationDialog)message.ViewModel).DialogResult = Common.Enums.DialogResult.Yes;
+                message.ViewModel.DialogResult = Common.Enums.DialogResult.Yes;
             }
             else
             {
-                ((IHandleValidationDialog)message.ViewModel).DialogResult = Common.Enums.DialogResult.No;
+                message.ViewModel.DialogResult = Common.Enums.DialogResult.No;
             }
         }
 
@@ -232,11 +233,11 @@ namespace Views.Utils
 
             // Keeps the window title in step with the view model's Title. It is one-way, so the
             // window never writes back.
-            System.Windows.Data.Binding b = new System.Windows.Data.Binding("Title");
-            b.Source = message.ViewModel;
-            b.Mode = System.Windows.Data.BindingMode.OneWay;
-            b.UpdateSourceTrigger = System.Windows.Data.UpdateSourceTrigger.PropertyChanged;
-            System.Windows.Data.BindingOperations.SetBinding(window, Window.TitleProperty, b);
+            Binding titleBinding = new Binding("Title");
+            titleBinding.Source = message.ViewModel;
+            titleBinding.Mode = BindingMode.OneWay;
+            titleBinding.UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged;
+            BindingOperations.SetBinding(window, Window.TitleProperty, titleBinding);
 
             // Set before showing, so a second request arriving while a modal window pumps messages
             // is rejected.
@@ -248,7 +249,7 @@ namespace Views.Utils
                 // can still cancel the close afterwards.
                 window.Closing += message.CloseAction;
             }
-            window.Closing += new System.ComponentModel.CancelEventHandler(Win_Closing);
+            window.Closing += Win_Closing;
 
             if (message.ShowLoading)
             {
@@ -270,7 +271,7 @@ namespace Views.Utils
             }
 
             //inner window is loaded
-            ((IHandleWindow)message.ViewModel).Load(window);
+            message.ViewModel.Load(window);
 
             // ShowDialog blocks until the window closes, while Show returns at once.
             if (message.IsModal)
@@ -294,23 +295,23 @@ namespace Views.Utils
             ((Dispatcher)win.Splashscreen.Tag).InvokeShutdown();
         }
 
-        void Win_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+        void Win_Closing(object sender, CancelEventArgs e)
         {
             if (!(sender is Window))
                 return;
 
-            object win = (sender as Window).DataContext;
+            object viewModel = (sender as Window).DataContext;
 
-            if (!(win is IHandleWindow))
+            if (!(viewModel is IHandleWindow))
                 return;
 
             // Cancelling keeps the window open while the view model reports it cannot be closed.
-            if (!((IHandleWindow)win).CanBeClosed)
+            if (!((IHandleWindow)viewModel).CanBeClosed)
                 e.Cancel = true;
 
             // A window whose close is cancelled, here or by the CloseAction, stays opened.
             if (!e.Cancel)
-                ((IHandleWindow)win).IsOpened = false;
+                ((IHandleWindow)viewModel).IsOpened = false;
         }
 
         /// <summary>

@@ -17,10 +17,10 @@ namespace Views.Utils
                 return null;
             }
 
-            var str = parent as T;
-            if (str != null)
+            var typedParent = parent as T;
+            if (typedParent != null)
             {
-                return str;
+                return typedParent;
             }
             else
             {
