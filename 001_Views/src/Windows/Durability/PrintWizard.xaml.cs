@@ -36,8 +36,8 @@ namespace Views.Windows.Durability
             // page break after the head wall printed anything.
             var firstPage = true;
             //Get flow documents from all tab controls
-            var headWallHandlerViewModel = HeadWallGrid.DataContext as ViewModels.ViewModels.Durability.Shared.Print.IPrintWallHandlerViewModel;
-            var anchorWallHandlerViewModel = AnchorWallGrid.DataContext as ViewModels.ViewModels.Durability.Shared.Print.IPrintWallHandlerViewModel;
+            var headWallHandlerViewModel = HeadWallGrid.DataContext as IPrintWallHandlerViewModel;
+            var anchorWallHandlerViewModel = AnchorWallGrid.DataContext as IPrintWallHandlerViewModel;
 
             if (headWallHandlerViewModel != null)
             {

@@ -1,3 +1,5 @@
+using System;
+using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
@@ -14,7 +16,7 @@ namespace Views.UserControls.Prosheet.Result
     /// <summary>
     /// Interaction logic for ProsheetResultGraph.xaml
     /// </summary>
-    public partial class ProsheetResultGraph : UserControl, global::System.ComponentModel.INotifyPropertyChanged
+    public partial class ProsheetResultGraph : UserControl, INotifyPropertyChanged
     {
         /// <summary>
         /// This is the last message drawn, kept so that resizes and selection changes can redraw
@@ -29,9 +31,9 @@ namespace Views.UserControls.Prosheet.Result
         {
             InitializeComponent();
 
-            var msg = ServiceLocator.Current.GetInstance<IMessenger>();
+            var messenger = ServiceLocator.Current.GetInstance<IMessenger>();
             // Only messages sent with the "ResultDrawingCut" token reach this control.
-            msg.Register<DrawProsheetDrawingCutMessage>(this, "ResultDrawingCut", x => { Draw(x); });
+            messenger.Register<DrawProsheetDrawingCutMessage>(this, "ResultDrawingCut", x => { Draw(x); });
         }
 
         /// <summary>
@@ -40,8 +42,8 @@ namespace Views.UserControls.Prosheet.Result
         /// </summary>
         public void Unregister()
         {
-            var msg = ServiceLocator.Current.GetInstance<IMessenger>();
-            msg.Unregister(this);
+            var messenger = ServiceLocator.Current.GetInstance<IMessenger>();
+            messenger.Unregister(this);
         }
 
         /// <summary>
@@ -92,7 +94,7 @@ namespace Views.UserControls.Prosheet.Result
         /// The action must run first, because GetDrawingObjects is read only after the service has
         /// drawn. Null Shapes or Texts lists are skipped.
         /// </summary>
-        private void DrawPart(Canvas container, IDrawingService drawingService, System.Action<IDrawingService> action)
+        private void DrawPart(Canvas container, IDrawingService drawingService, Action<IDrawingService> action)
         {
             action.Invoke(drawingService);
 
@@ -166,8 +168,8 @@ namespace Views.UserControls.Prosheet.Result
                 // the top and 1 is the bottom.
                 var background = new LinearGradientBrush
                 {
-                    StartPoint = new global::System.Windows.Point(1, 0),
-                    EndPoint = new global::System.Windows.Point(1, 1)
+                    StartPoint = new Point(1, 0),
+                    EndPoint = new Point(1, 1)
                 };
 
                 if (!(DataContext is IProsheetCaseResultViewModel viewModel))
@@ -188,7 +190,7 @@ namespace Views.UserControls.Prosheet.Result
 
                 double maxY = drawingService.ZMax;
                 double minY = drawingService.ZMin;
-                double deltaY = global::System.Math.Abs(maxY - minY);
+                double deltaY = Math.Abs(maxY - minY);
 
                 // This is the ground level as a fraction of ZMin..ZMax, flipped to an offset from
                 // the top below. For example, ZMin -20, ZMax 5 and Z0 0 give a zi of 0.8 and an
@@ -231,8 +233,8 @@ namespace Views.UserControls.Prosheet.Result
             {
                 var background = new LinearGradientBrush
                 {
-                    StartPoint = new global::System.Windows.Point(1, 0),
-                    EndPoint = new global::System.Windows.Point(1, 1)
+                    StartPoint = new Point(1, 0),
+                    EndPoint = new Point(1, 1)
                 };
 
                 if (!(DataContext is IProsheetCaseResultViewModel viewModel))
@@ -251,7 +253,7 @@ namespace Views.UserControls.Prosheet.Result
 
                 double maxY = drawingService.ZMax;
                 double minY = drawingService.ZMin;
-                double deltaY = global::System.Math.Abs(maxY - minY);
+                double deltaY = Math.Abs(maxY - minY);
 
                 double zi = ((wallType == WallDisplayType.HeadWall ? _message.Scenario.HeadWall.BackSideProperties.Soil.GroundLevel.Z0 : _message.Scenario.AnchorWall.BackSideProperties.Soil.GroundLevel.Z0) - minY) / deltaY;
 
@@ -277,11 +279,11 @@ namespace Views.UserControls.Prosheet.Result
             }
         }
 
-        public event global::System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        public event PropertyChangedEventHandler PropertyChanged;
 
         private void OnPropertyChanged(string propertyName)
         {
-            PropertyChanged?.Invoke(this, new global::System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }
 
         /// <summary>

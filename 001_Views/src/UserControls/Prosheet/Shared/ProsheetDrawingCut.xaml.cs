@@ -48,9 +48,9 @@ namespace Views.UserControls.Prosheet.Shared
             ServiceLocator.Current.GetInstance<IMessenger>().Unregister(this);
         }
 
-        public void Draw(DrawProsheetDrawingCutMessage x)
+        public void Draw(DrawProsheetDrawingCutMessage message)
         {
-            _drawingService = new Drawing.Prosheet.DrawingService(x.Scenario,x.ZHeadBottomUls,x.ZHeadBottomSls,x.ZAnchorBottomUls,x.ZAnchorBottomSls, double.NaN, x.UnitSystem, DrawingCutCanvas);
+            _drawingService = new DrawingService(message.Scenario,message.ZHeadBottomUls,message.ZHeadBottomSls,message.ZAnchorBottomUls,message.ZAnchorBottomSls, double.NaN, message.UnitSystem, DrawingCutCanvas);
             _drawingService.DrawFullDrawingCut();
 
             //paint all:
@@ -158,7 +158,7 @@ namespace Views.UserControls.Prosheet.Shared
 
                 // If the Z entry is not a length conversion, `as` yields null and the next line
                 // throws.
-                ConversionItem<UnitsNet.Length > lConvItem = _conversionProvider.Get(DataValueType.Z) as ConversionItem<UnitsNet.Length>;
+                ConversionItem<Length> lConvItem = _conversionProvider.Get(DataValueType.Z) as ConversionItem<Length>;
                 return lConvItem.FromString(lConvItem.ToSystem(GetPositionOfZ(_mouseY)), _drawingService.UnitSystem);
             }
         }
@@ -183,7 +183,7 @@ namespace Views.UserControls.Prosheet.Shared
                 }
 
                 // X uses the Z length conversion too, so both readouts show the same length unit.
-                ConversionItem<UnitsNet.Length> lConvItem = _conversionProvider.Get(DataValueType.Z) as ConversionItem<UnitsNet.Length>;
+                ConversionItem<Length> lConvItem = _conversionProvider.Get(DataValueType.Z) as ConversionItem<Length>;
                 return lConvItem.FromString(lConvItem.ToSystem(GetPositionOfX(_mouseX)), _drawingService.UnitSystem);
             }
         }
